@@ -850,6 +850,7 @@ namespace TormeTo.Utilities.AppDomainUtils
 
         public static void RemoveLibraryPath(UIControlledApplication application, string displayName, string libraryPath)
         {
+            RemoveFromLibraryPath(application, displayName);
         }
 
         /// <summary>

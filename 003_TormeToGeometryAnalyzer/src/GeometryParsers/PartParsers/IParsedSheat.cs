@@ -3,7 +3,6 @@ using TormeTo.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
 using TormeTo.GeometryAnalyzer.GeometryParsers.CutParsing;
 using TormeTo.GeometryAnalyzer.GeometryParsers.CutParsing.CutTypes;
 using TormeTo.GeometryAnalyzer.GeometryParsers.Cuts;
-using TormeTo.GeometryAnalyzer.GeometryParsers.ObjectParsers;
 using TormeTo.GeometryAnalyzer.Helpers;
 using TormeTo.GeometryAnalyzer.Models;
 using TormeTo.GeometryAnalyzer.ValueObjects;

@@ -1,0 +1,9 @@
+namespace TormeTo.GeometryAnalyzer.GeometryParsers.CutParsing.CutTypes
+{
+    /// <summary>
+    /// One cut or notch, as an ICutParser returns it.
+    /// </summary>
+    public interface ICut
+    {
+    }
+}

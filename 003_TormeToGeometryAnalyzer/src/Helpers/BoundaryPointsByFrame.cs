@@ -1,0 +1,6 @@
+namespace TormeTo.GeometryAnalyzer.Helpers
+{
+    public class BoundaryPointsByFrame
+    {
+    }
+}

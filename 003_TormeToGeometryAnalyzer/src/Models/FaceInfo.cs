@@ -1,0 +1,6 @@
+namespace TormeTo.GeometryAnalyzer.Models
+{
+    public class FaceInfo
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace TormeTo.GeometryAnalyzer.ValueObjects
+{
+    public class ProfileByVectors
+    {
+    }
+}
