@@ -26,6 +26,10 @@ namespace TormeTo.Tests
             Assert.Equal("report2.xml", Path.GetFileName(GetFileName("report.xml", FileExistsAction.AddIndex)));
             Assert.Equal(path, GetFileName("report.xml", FileExistsAction.Delete));
             Assert.False(File.Exists(path));
+
+            string folder = Path.Combine(Root, "f");
+            File.WriteAllText(GetFileNameInFolder("sub\\a.xml", folder, FileExistsAction.None), "");
+            Assert.Equal(Path.Combine(folder, "sub", "a1.xml"), GetFileNameInFolder("sub\\a.xml", folder, FileExistsAction.AddIndex));
         }
 
         [Fact]

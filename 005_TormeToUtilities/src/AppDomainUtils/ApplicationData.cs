@@ -307,12 +307,10 @@ namespace TormeTo.Utilities.AppDomainUtils
                         }
                         catch (Exception)
                         {
-                            // Numbered names are combined with Folder alone, so for "sub\a.xml"
-                            // the result is Folder\a1.xml, not Folder\sub\a1.xml.
                             for (int i = 1; ; i++)
                             {
                                 string fileName2 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                                filePath = Path.Combine(Folder, fileName2);
+                                filePath = Path.Combine(Folder, Path.GetDirectoryName(FileName), fileName2);
 
                                 if (!File.Exists(filePath))
                                 {
@@ -327,7 +325,7 @@ namespace TormeTo.Utilities.AppDomainUtils
                         for (int i = 1; ; i++)
                         {
                             string fileName2 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                            filePath = Path.Combine(Folder, fileName2);
+                            filePath = Path.Combine(Folder, Path.GetDirectoryName(FileName), fileName2);
 
                             if (!File.Exists(filePath))
                             {
@@ -421,7 +419,7 @@ namespace TormeTo.Utilities.AppDomainUtils
                             for (int i = 1; ; i++)
                             {
                                 string fileName2 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                                filePath = Path.Combine(newFolder, fileName2);
+                                filePath = Path.Combine(newFolder, Path.GetDirectoryName(FileName), fileName2);
 
                                 if (!File.Exists(filePath))
                                 {
@@ -436,7 +434,7 @@ namespace TormeTo.Utilities.AppDomainUtils
                         for (int i = 1; ; i++)
                         {
                             string fileName2 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                            filePath = Path.Combine(newFolder, fileName2);
+                            filePath = Path.Combine(newFolder, Path.GetDirectoryName(FileName), fileName2);
 
                             if (!File.Exists(filePath))
                             {
@@ -575,7 +573,7 @@ namespace TormeTo.Utilities.AppDomainUtils
                             for (int i = 1; ; i++)
                             {
                                 string fileName2 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                                filePath = Path.Combine(folder, fileName2);
+                                filePath = Path.Combine(folder, Path.GetDirectoryName(FileName), fileName2);
 
                                 if (!File.Exists(filePath))
                                 {
@@ -590,7 +588,7 @@ namespace TormeTo.Utilities.AppDomainUtils
                         for (int i = 1; ; i++)
                         {
                             string fileName2 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                            filePath = Path.Combine(folder, fileName2);
+                            filePath = Path.Combine(folder, Path.GetDirectoryName(FileName), fileName2);
 
                             if (!File.Exists(filePath))
                             {
@@ -707,8 +705,8 @@ namespace TormeTo.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Any exception, from path resolution or deserialization, yields null, the same as a
-        /// missing file.
+        /// With catchExceptions, any exception, from path resolution or deserialization, yields
+        /// null, the same as a missing file; else it reaches the caller.
         /// </summary>
         public static object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
         {
@@ -724,7 +722,7 @@ namespace TormeTo.Utilities.AppDomainUtils
                     return null;
                 }
             }
-            catch (Exception)
+            catch (Exception) when (catchExceptions)
             {
                 return null;
             }
@@ -752,17 +750,17 @@ namespace TormeTo.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Both names are relative to the tool folder, and an existing target is deleted first.
-        /// Copy then delete: if the copy fails the source stays, and if the delete fails both files
-        /// remain. No error reaches the caller.
+        /// Both names are relative to the tool folder, and an existing target is replaced by the copy.
+        /// Copy then delete: if the copy fails the source and the target stay, and if the delete
+        /// fails both files remain. No error reaches the caller.
         /// </summary>
         public static void RenameFile(string pathOld, string pathNew)
         {
             try
             {
                 var sModelPath = GetFileName(pathOld, false);
-                string sModelPathNew = GetFileName(pathNew,true);
-               File.Copy(sModelPath, sModelPathNew);
+                string sModelPathNew = GetFileName(pathNew,false);
+               File.Copy(sModelPath, sModelPathNew, true);
                 File.Delete(sModelPath);
             }
             catch (Exception)
