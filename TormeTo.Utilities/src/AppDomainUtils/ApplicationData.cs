@@ -55,14 +55,14 @@ namespace TormeTo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetApplicationDataAndToolFolder()
         {
-            var GetApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            var specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string productC74 = Resources.ApplicationData_ProductC74;
-            string productb = Resources.ApplicationData_SubProductC74;
+            string subProductC74 = Resources.ApplicationData_SubProductC74;
             string product = ConfigAppDomain.GetValue("ApplicationData_ProductC74", productC74);
-            string subProduct = ConfigAppDomain.GetValue("ApplicationData_SubProductC74", productb);
+            string subProduct = ConfigAppDomain.GetValue("ApplicationData_SubProductC74", subProductC74);
             subProduct = ConfigAppDomain.GetValue("ApplicationData_SubProductC74_HACK", subProduct);
             string newFolder = Path.Combine(product, subProduct);
-            newFolder = Path.Combine(GetApplicationData, newFolder);
+            newFolder = Path.Combine(specialFolder, newFolder);
             return newFolder;
         }
 
@@ -87,12 +87,12 @@ namespace TormeTo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetApplicationDataAndToolFolder(string toolName, bool createIfNotExist=false)
         {
-            var GetApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            var specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string productC74 = Resources.ApplicationData_ProductC74;
             string product = ConfigAppDomain.GetValue("ApplicationData_ProductC74", productC74);
             string subProduct = toolName;
             string newFolder = Path.Combine(product, subProduct);
-            newFolder = Path.Combine(GetApplicationData, newFolder);
+            newFolder = Path.Combine(specialFolder, newFolder);
             if (createIfNotExist && !InputOutputUtilities.DirectoryExists(newFolder))
             {
                 InputOutputUtilities.CreateDirectory(newFolder);
@@ -105,17 +105,17 @@ namespace TormeTo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetApplicationDataAndToolFolder(string t4rName, string toolWithVersionName)
         {
-            string GetApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string subProduct = toolWithVersionName;
-            return Path.Combine(GetApplicationData, t4rName, subProduct);
+            return Path.Combine(specialFolder, t4rName, subProduct);
         }
 
         public static string GetApplicationData()
         {
-            var GetApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            var specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string productC74 = Resources.ApplicationData_ProductC74;
             string product = ConfigAppDomain.GetValue("ApplicationData_ProductC74", productC74);
-            return Path.Combine(GetApplicationData, product);
+            return Path.Combine(specialFolder, product);
         }
 
         /// <summary>
@@ -126,17 +126,17 @@ namespace TormeTo.Utilities.AppDomainUtils
         public static string GetFileName(string FileName, FileExistsAction fileExistsAction)
         {
             FileName = StringUtils.PrepareFileName(FileName);
-            var GetApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            var specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string productC74 = Resources.ApplicationData_ProductC74;
             string subProductC74 = Resources.ApplicationData_SubProductC74;
-            string ProductC74 = ConfigAppDomain.GetValue("ApplicationData_ProductC74", productC74);
-            string SubProductC74 = ConfigAppDomain.GetValue("ApplicationData_SubProductC74", subProductC74);
+            string product = ConfigAppDomain.GetValue("ApplicationData_ProductC74", productC74);
+            string subProduct = ConfigAppDomain.GetValue("ApplicationData_SubProductC74", subProductC74);
 
             // This must run after the regular sub product lookup so that the "_HACK" value wins
             // when present.
-            SubProductC74 = ConfigAppDomain.GetValue("ApplicationData_SubProductC74_HACK", SubProductC74);
+            subProduct = ConfigAppDomain.GetValue("ApplicationData_SubProductC74_HACK", subProduct);
 
-            string newFolder = Path.Combine(ProductC74, SubProductC74);
+            string newFolder = Path.Combine(product, subProduct);
             string combine = Path.Combine(newFolder, FileName);
 
           
@@ -145,14 +145,14 @@ namespace TormeTo.Utilities.AppDomainUtils
             // folder to create and only the bare name is kept.
             string FileNameRef = Path.GetFileName(combine);
             newFolder = Path.GetDirectoryName(combine);
-            string finalFolderPath = Path.Combine(GetApplicationData, newFolder);
+            string finalFolderPath = Path.Combine(specialFolder, newFolder);
             string filePath;
 
             if (!Directory.Exists(finalFolderPath))
             {
                 // Only backslashes are treated as separators when walking the levels to create.
                 string[] folders = newFolder.Split('\\');
-                string path = GetApplicationData; 
+                string path = specialFolder; 
                 foreach (var folder in folders)
                 {
                     path = Path.Combine(path, folder);
@@ -225,15 +225,15 @@ namespace TormeTo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFileNameInUserLocal(string Folder,string FileName, FileExistsAction fileExistsAction)
         {
-            var GetSpecialFolder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            var specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
            
-            string finalFolderPath = Path.Combine(GetSpecialFolder, Folder);
+            string finalFolderPath = Path.Combine(specialFolder, Folder);
             string filePath;
 
             if (!Directory.Exists(finalFolderPath))
             {
                 string[] folders = Folder.Split('\\');
-                string path = GetSpecialFolder;
+                string path = specialFolder;
                 // Creates each backslash-separated level of Folder in turn.
                 for (int i = 0; i <= folders.Length - 1; i++)
                 {
@@ -378,17 +378,17 @@ namespace TormeTo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFileNameInToolsFolder(string FileName, FileExistsAction fileExistsAction)
         {
-            var GetApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            var specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string productC74 = Resources.ApplicationData_ProductC74;
-            string ProductC74 = ConfigAppDomain.GetValue("ApplicationData_ProductC74", productC74);
-            string newFolder = Path.Combine(GetApplicationData, ProductC74);
+            string product = ConfigAppDomain.GetValue("ApplicationData_ProductC74", productC74);
+            string newFolder = Path.Combine(specialFolder, product);
             string filePath;
 
             if (!Directory.Exists(newFolder))
             {
                 // The product name may contain backslashes, and each level is created separately.
-                string[] folders = ProductC74.Split('\\');
-                string path = GetApplicationData;
+                string[] folders = product.Split('\\');
+                string path = specialFolder;
                 foreach (var folder in folders)
                 {
                     path = path + "\\" + folder;
@@ -611,9 +611,9 @@ namespace TormeTo.Utilities.AppDomainUtils
         /// </summary>
         public static bool CheckWritePermissionsInApplicationDataFolder()
         {
-            var GetApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            var specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string newFolder = Path.Combine(Resources.ApplicationData_ProductC74, Resources.ApplicationData_SubProductC74);
-            string finalDirPath = Path.Combine(GetApplicationData, newFolder);
+            string finalDirPath = Path.Combine(specialFolder, newFolder);
             string filePath = finalDirPath + "\\" + "test_Permissions.txt";
 
             if (Directory.Exists(finalDirPath))
@@ -642,7 +642,7 @@ namespace TormeTo.Utilities.AppDomainUtils
             }
             else
             {
-                filePath = GetApplicationData + "\\" + "test_Permissions.txt";
+                filePath = specialFolder + "\\" + "test_Permissions.txt";
                 try
                 {
                     using (var stream = new FileStream(filePath, FileMode.Create))
@@ -758,10 +758,10 @@ namespace TormeTo.Utilities.AppDomainUtils
         {
             try
             {
-                var sModelPath = GetFileName(pathOld, false);
-                string sModelPathNew = GetFileName(pathNew,false);
-               File.Copy(sModelPath, sModelPathNew, true);
-                File.Delete(sModelPath);
+                var sFilePathOld = GetFileName(pathOld, false);
+                string sFilePathNew = GetFileName(pathNew,false);
+               File.Copy(sFilePathOld, sFilePathNew, true);
+                File.Delete(sFilePathOld);
             }
             catch (Exception)
             {
@@ -981,10 +981,10 @@ namespace TormeTo.Utilities.AppDomainUtils
         {
             try
             {
-                var v = AppDomain.CurrentDomain.GetData(code);
-                if (v != null)
+                var data = AppDomain.CurrentDomain.GetData(code);
+                if (data != null)
                 {
-                    return v.ToString();
+                    return data.ToString();
                 }
                 else
                 {
@@ -1088,10 +1088,10 @@ namespace TormeTo.Utilities.AppDomainUtils
         {
             try
             {
-                string l = GetHelpUrl();
-                if (l != null)
+                string helpUrl = GetHelpUrl();
+                if (helpUrl != null)
                 {
-                    Ac.Gui.Controls.HttpLinkLauncher.OpenLink(l);
+                    Ac.Gui.Controls.HttpLinkLauncher.OpenLink(helpUrl);
                 }
             }
             catch (Exception)
@@ -1131,13 +1131,13 @@ namespace TormeTo.Utilities.AppDomainUtils
         {
             try
             {
-                var v = component.Parameters.Find(x => x.Key == "AppGuid");
-                if (v != null && !string.IsNullOrWhiteSpace(v.Value))
+                var appGuid = component.Parameters.Find(x => x.Key == "AppGuid");
+                if (appGuid != null && !string.IsNullOrWhiteSpace(appGuid.Value))
                 {
-                    string p = GetValue(v.Value + "HelpUrl", "");
-                    if (!string.IsNullOrWhiteSpace(p))
+                    string helpUrl = GetValue(appGuid.Value + "HelpUrl", "");
+                    if (!string.IsNullOrWhiteSpace(helpUrl))
                     {
-                        return p;
+                        return helpUrl;
                     }
                 }
             }
