@@ -913,7 +913,7 @@ namespace TormeTo.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC74.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC74.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -926,7 +926,7 @@ namespace TormeTo.Utilities.AppDomainUtils
         }
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC74.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC74.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -941,7 +941,7 @@ namespace TormeTo.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("TormeTo.Domain.LibraryPath", "").ToString();
+                return GetValue("TormeTo.Domain.LibraryPath", "");
             }
             catch { }
             return "";
@@ -950,7 +950,7 @@ namespace TormeTo.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch { }
             return "";
@@ -1045,7 +1045,7 @@ namespace TormeTo.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC74.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC74.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -1054,12 +1054,12 @@ namespace TormeTo.Utilities.AppDomainUtils
         }
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC74.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC74.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC74.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC74.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -1069,7 +1069,7 @@ namespace TormeTo.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC74.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC74.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -1078,7 +1078,7 @@ namespace TormeTo.Utilities.AppDomainUtils
         }
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC74.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC74.ProgramDataForlder", "");
         }
 
         /// <summary>
