@@ -90,8 +90,7 @@ namespace TormeTo.Utilities.AppDomainUtils
             var specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string productC74 = Resources.ApplicationData_ProductC74;
             string product = ConfigAppDomain.GetValue("ApplicationData_ProductC74", productC74);
-            string subProduct = toolName;
-            string newFolder = Path.Combine(product, subProduct);
+            string newFolder = Path.Combine(product, toolName);
             newFolder = Path.Combine(specialFolder, newFolder);
             if (createIfNotExist && !InputOutputUtilities.DirectoryExists(newFolder))
             {
@@ -106,8 +105,7 @@ namespace TormeTo.Utilities.AppDomainUtils
         public static string GetApplicationDataAndToolFolder(string t4rName, string toolWithVersionName)
         {
             string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string subProduct = toolWithVersionName;
-            return Path.Combine(specialFolder, t4rName, subProduct);
+            return Path.Combine(specialFolder, t4rName, toolWithVersionName);
         }
 
         public static string GetApplicationData()
@@ -271,10 +269,9 @@ namespace TormeTo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
         {
-            string finalFolderPath = Folder;
             string filePath;
 
-            if (!Directory.Exists(finalFolderPath))
+            if (!Directory.Exists(Folder))
             {
                 string[] folders = FileName.Split('\\');
                 string path = Folder;
@@ -291,7 +288,7 @@ namespace TormeTo.Utilities.AppDomainUtils
                     }
                 }
             }
-            filePath = finalFolderPath + "\\" + FileName;
+            filePath = Folder + "\\" + FileName;
 
             if (File.Exists(filePath))
             {
@@ -456,10 +453,8 @@ namespace TormeTo.Utilities.AppDomainUtils
         /// </summary>
         public static void SerializeXml(object oSerializationObject, string sFileName)
         {
-            {
-                string sFilePath = GetFileName(sFileName, true);
-                Serializer.SerializeXml(oSerializationObject, sFilePath);
-            }
+            string sFilePath = GetFileName(sFileName, true);
+            Serializer.SerializeXml(oSerializationObject, sFilePath);
         }
 
         /// <summary>
@@ -468,30 +463,28 @@ namespace TormeTo.Utilities.AppDomainUtils
         /// </summary>
         public static void SerializeXml(object oSerializationObject, string sFileName, string productFolder, string subProductFolder)
         {
+            string newFolder = Path.Combine(productFolder, subProductFolder); 
+            string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            string finalDirPath = Path.Combine(specialFolder, newFolder);
+            if (!Directory.Exists(finalDirPath))
             {
-                string newFolder = Path.Combine(productFolder, subProductFolder); 
-                string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                string finalDirPath = Path.Combine(specialFolder, newFolder);
-                if (!Directory.Exists(finalDirPath))
+                string[] folders = newFolder.Split('\\');
+                string path = specialFolder;
+
+                foreach (var folder in folders)
                 {
-                    string[] folders = newFolder.Split('\\');
-                    string path = specialFolder;
+                    path = path + "\\" + folder;
 
-                    foreach (var folder in folders)
+                    if (!Directory.Exists(path))
                     {
-                        path = path + "\\" + folder;
-
-                        if (!Directory.Exists(path))
-                        {
-                            Directory.CreateDirectory(path);
-                        }
+                        Directory.CreateDirectory(path);
                     }
                 }
-                string sFilePath = GetFullPath(finalDirPath, sFileName, FileExistsAction.Delete);
-
-
-                Serializer.SerializeXml(oSerializationObject, sFilePath);
             }
+            string sFilePath = GetFullPath(finalDirPath, sFileName, FileExistsAction.Delete);
+
+
+            Serializer.SerializeXml(oSerializationObject, sFilePath);
         }
 
         /// <summary>
@@ -543,8 +536,7 @@ namespace TormeTo.Utilities.AppDomainUtils
             string newFolder = Path.Combine(productFolder, subProductFolder);
             string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string finalDirPath = Path.Combine(specialFolder, newFolder);
-            string sFilePath = GetFullPath(finalDirPath, sFileName, FileExistsAction.None);
-            return sFilePath;
+            return GetFullPath(finalDirPath, sFileName, FileExistsAction.None);
         }
 
         /// <summary>
@@ -553,8 +545,7 @@ namespace TormeTo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFullPath(string folder, string FileName, FileExistsAction fileExistsAction)
         {
-            string finalFolderPath = folder; 
-            string filePath = finalFolderPath + "\\" + FileName;
+            string filePath = folder + "\\" + FileName;
 
             if (File.Exists(filePath))
             {
@@ -745,8 +736,7 @@ namespace TormeTo.Utilities.AppDomainUtils
 
         public static string GetFilePath(string sFileName)
         {
-            string sFilePath = GetFileName(sFileName, false);
-            return sFilePath;
+            return GetFileName(sFileName, false);
         }
 
         /// <summary>
@@ -777,8 +767,7 @@ namespace TormeTo.Utilities.AppDomainUtils
         {
             string newFolder = Path.Combine(productFolder, subProductFolder);
             string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string filePath = Path.Combine(specialFolder, newFolder);
-            return filePath;
+            return Path.Combine(specialFolder, newFolder);
         }
 
         public static void DeleteFileByFullPath(string fullPath)
