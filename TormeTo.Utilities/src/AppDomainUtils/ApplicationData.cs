@@ -185,8 +185,8 @@ namespace TormeTo.Utilities.AppDomainUtils
                             // in finalFolderPath, so "logs\a.xml" becomes ...\logs\a1.xml.
                             for (int i = 1; ; i++)
                             {
-                                string fileName2 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                                filePath = Path.Combine(finalFolderPath, fileName2);
+                                string numberedFileName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
+                                filePath = Path.Combine(finalFolderPath, numberedFileName);
 
                                 if (!File.Exists(filePath))
                                 {
@@ -200,8 +200,8 @@ namespace TormeTo.Utilities.AppDomainUtils
 
                         for (int i = 1; ; i++)
                         {
-                            string fileName2 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                            filePath = Path.Combine(finalFolderPath, fileName2);
+                            string numberedFileName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
+                            filePath = Path.Combine(finalFolderPath, numberedFileName);
 
                             if (!File.Exists(filePath))
                             {
@@ -306,8 +306,8 @@ namespace TormeTo.Utilities.AppDomainUtils
                         {
                             for (int i = 1; ; i++)
                             {
-                                string fileName2 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                                filePath = Path.Combine(Folder, Path.GetDirectoryName(FileName), fileName2);
+                                string numberedFileName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
+                                filePath = Path.Combine(Folder, Path.GetDirectoryName(FileName), numberedFileName);
 
                                 if (!File.Exists(filePath))
                                 {
@@ -321,8 +321,8 @@ namespace TormeTo.Utilities.AppDomainUtils
 
                         for (int i = 1; ; i++)
                         {
-                            string fileName2 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                            filePath = Path.Combine(Folder, Path.GetDirectoryName(FileName), fileName2);
+                            string numberedFileName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
+                            filePath = Path.Combine(Folder, Path.GetDirectoryName(FileName), numberedFileName);
 
                             if (!File.Exists(filePath))
                             {
@@ -415,8 +415,8 @@ namespace TormeTo.Utilities.AppDomainUtils
                         {
                             for (int i = 1; ; i++)
                             {
-                                string fileName2 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                                filePath = Path.Combine(newFolder, Path.GetDirectoryName(FileName), fileName2);
+                                string numberedFileName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
+                                filePath = Path.Combine(newFolder, Path.GetDirectoryName(FileName), numberedFileName);
 
                                 if (!File.Exists(filePath))
                                 {
@@ -430,8 +430,8 @@ namespace TormeTo.Utilities.AppDomainUtils
 
                         for (int i = 1; ; i++)
                         {
-                            string fileName2 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                            filePath = Path.Combine(newFolder, Path.GetDirectoryName(FileName), fileName2);
+                            string numberedFileName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
+                            filePath = Path.Combine(newFolder, Path.GetDirectoryName(FileName), numberedFileName);
 
                             if (!File.Exists(filePath))
                             {
@@ -563,8 +563,8 @@ namespace TormeTo.Utilities.AppDomainUtils
                         {
                             for (int i = 1; ; i++)
                             {
-                                string fileName2 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                                filePath = Path.Combine(folder, Path.GetDirectoryName(FileName), fileName2);
+                                string numberedFileName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
+                                filePath = Path.Combine(folder, Path.GetDirectoryName(FileName), numberedFileName);
 
                                 if (!File.Exists(filePath))
                                 {
@@ -578,8 +578,8 @@ namespace TormeTo.Utilities.AppDomainUtils
 
                         for (int i = 1; ; i++)
                         {
-                            string fileName2 = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                            filePath = Path.Combine(folder, Path.GetDirectoryName(FileName), fileName2);
+                            string numberedFileName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
+                            filePath = Path.Combine(folder, Path.GetDirectoryName(FileName), numberedFileName);
 
                             if (!File.Exists(filePath))
                             {
@@ -855,22 +855,22 @@ namespace TormeTo.Utilities.AppDomainUtils
                     
 
 
-                    string displayName2 = "T4B " + displayName;
+                    string prefixedDisplayName = "T4B " + displayName;
                     bool hasModifyed = false;
                     if (libraryPaths.ContainsKey(displayName))
                     {
                         libraryPaths.Remove(displayName);
                         hasModifyed = true;
                     }
-                    if (libraryPaths.ContainsKey(displayName2))
+                    if (libraryPaths.ContainsKey(prefixedDisplayName))
                     {
-                        libraryPaths.Remove(displayName2);
+                        libraryPaths.Remove(prefixedDisplayName);
                         hasModifyed = true;
                     }
-                    displayName2 = "T4R " + displayName;
-                    if (libraryPaths.ContainsKey(displayName2))
+                    prefixedDisplayName = "T4R " + displayName;
+                    if (libraryPaths.ContainsKey(prefixedDisplayName))
                     {
-                        libraryPaths.Remove(displayName2);
+                        libraryPaths.Remove(prefixedDisplayName);
                         hasModifyed = true;
                     }
                     if (hasModifyed)
